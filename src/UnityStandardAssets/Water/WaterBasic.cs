@@ -10,13 +10,13 @@ namespace UnityStandardAssets.Water
     {
         private void Update()
         {
-            var sharedMaterial = GetComponent<Renderer>();
-            if (!sharedMaterial)
+            var renderer = GetComponent<Renderer>();
+            if (!renderer)
             {
                 return;
             }
 
-            var mat = sharedMaterial.sharedMaterial;
+            var mat = renderer.sharedMaterial;
             if (!mat)
             {
                 return;
