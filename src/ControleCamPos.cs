@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 public class ControleCamPos : MonoBehaviour
 {
     public float Velocidade, VelCorrer;
-    private Vector3 Position;
+    private Vector3 Direcao;
     private Rigidbody Rb;
     public bool NoSolo;
     private string NomeCenaAtual;
@@ -35,16 +35,16 @@ public class ControleCamPos : MonoBehaviour
     {
         if (NoSolo == true)
         {
-            Position = new Vector3(Input.GetAxisRaw("Horizontal"), 0, Input.GetAxisRaw("Vertical"));
-            Position = transform.TransformDirection(Position);
+            Direcao = new Vector3(Input.GetAxisRaw("Horizontal"), 0, Input.GetAxisRaw("Vertical"));
+            Direcao = transform.TransformDirection(Direcao);
             // This replaces the whole velocity each physics step while grounded, vertical part
             // included; in the air the body keeps its velocity.
-            Rb.velocity = Position * Velocidade;
+            Rb.velocity = Direcao * Velocidade;
 
             if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift))
             {
                 // Sprint multiplies walk speed: Velocidade 5 and VelCorrer 2 give 10.
-                Rb.velocity = Position * Velocidade * VelCorrer;
+                Rb.velocity = Direcao * Velocidade * VelCorrer;
             }
         }
 
